@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Alpha.Util.Crud;
 using System.IO;
-using Alpha.Util.LiveUpdate;
 namespace ALPHA.DORNENIA {
     
     public partial class FrmMain : Form, IParameters {
@@ -289,7 +288,7 @@ namespace ALPHA.DORNENIA {
                 if ((_selectedObject as ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula).Transferido == 0)
                 {
                     FrmInterno frmDORNENIA = new FrmInterno();
-                    frmDORNENIA.setParent(this, CRUD.DELETE);
+                    frmDORNENIA.setParent(this, CRUD.REMOVE);
                     frmDORNENIA.ShowDialog();
                     _listDORNENIACaratula = _DORNENIACaratulaDA.selectAll();
                     llenarGrilla(_listDORNENIACaratula);
@@ -414,7 +413,7 @@ namespace ALPHA.DORNENIA {
                     Parameters param = new Parameters();
                     param.addParam("DORNENIACaratula", _selectedObject);
                     form.setParameters(param);
-                    form.setParent(this, CRUD.GASTOS);
+                    form.setParent(this, CRUD.LIST);
                     form.ShowDialog();
                 }
                 else {
@@ -425,7 +424,7 @@ namespace ALPHA.DORNENIA {
         }
 
         private void AltaGastos(object sender, EventArgs e) {
-            FrmGastos form = new FrmGastos();
+            frmListDORNENIAConceptosGastos form = new frmListDORNENIAConceptosGastos();
             form.ShowDialog();
         }
 

@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using Alpha.Util.Log;
 using Alpha.Util.Gui;
 using Alpha.Util.Crud;
-using Alpha.Util.Base64;
 using Alpha.Util;
 using ALPHA.DORNENIA.DAL;
 using ALPHA.DORNENIA.DAL.Entities;
 using ALPHA.DORNENIA.DAL.DA;
-using Alpha.Util.SQL.SpecialChars;
 
 
 namespace ALPHA.DORNENIA

@@ -642,6 +642,7 @@ namespace ALPHA.DORNENIA
 		{
 			try
 			{
+				_DORNENIAMonedaDA.deleteById((_parent.getSelectedObject() as DORNENIAMoneda).Moneda);
 			}
 			catch(Exception ex)
 			{

@@ -8,7 +8,6 @@ using Alpha.Util.Gui;
 using ALPHA.DORNENIA.DAL.DA;
 using ALPHA.DORNENIA.DAL.Entities;
 using ALPHA.DORNENIA.DAL;
-using Alpha.Util.DBUtil;
 using Alpha.Util.Log;
 
 namespace ALPHA.DORNENIA
@@ -208,9 +207,7 @@ namespace ALPHA.DORNENIA
                     dgv.Rows[nrow].Tag = null;
 
                     var col = 0;
-                    // This row writes five values starting at column 0, one place left of the item
-                    // rows, which put the concept name in column 0 and the currency in column 1.
-                    dgv[col++, nrow].Value = "700050";
+                    // Same columns as the item rows: the concept name, the currency, the value.
                     dgv[col++, nrow].Value = "Impuesto Al Cheque";
                     dgv[col++, nrow].Value = "PES";
                     dgv[col++, nrow].Value = string.Format("{0:0.00}", totalSinImpuestoCheque);

@@ -1,0 +1,7 @@
+namespace ALPHA.DORNENIA.DAL.Entities
+{
+    public class Pais
+    {
+        public string Descripcion { get; set; }
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using ALPHA.DORNENIA.DAL.DA;
+using ALPHA.DORNENIA.DAL.Entities;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ALPHA.DORNENIA.Tests
+{
+    /// <summary>
+    /// Drives the forms as a user does: keys go through the form's own KeyDown (KeyPreview), and a
+    /// dialog that opens modally is handled from a timer of the running message loop.
+    /// </summary>
+    static class Ui
+    {
+        /// <summary>Runs act on the next form of type T that is shown (a message box: MessageBoxForm).</summary>
+        public static void When<T>(Action<T> act) where T : Form
+        {
+            When(f => f is T, f => act((T)f));
+        }
+
+        public static void When(Func<Form, bool> match, Action<Form> act)
+        {
+            HashSet<Form> before = new HashSet<Form>();
+            foreach (Form f in Application.OpenForms) before.Add(f);
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (before.Contains(f) || !f.Visible || !match(f)) continue;
+                    timer.Stop();
+                    timer.Dispose();
+                    act(f);
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next message box with result, and returns its text through the list.</summary>
+        public static List<string> Answer(DialogResult result)
+        {
+            List<string> texts = new List<string>();
+            When(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                f.DialogResult = result;
+            });
+            return texts;
+        }
+
+        public static void Key(Form form, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(key) });
+        }
+
+        public static T Get<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Shows a form that needs no parent, as Program does, with its Load run.</summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+
+    /// <summary>Rows the tests make, removed again by the tests.</summary>
+    static class Data
+    {
+        public static DORNENIACaratula Caratula(string interno, int transferido)
+        {
+            DORNENIACaratula c = new DORNENIACaratula
+            {
+                Interno = interno, GuiaMadre = "REF-" + interno, FechaCreacion = DateTime.Now, CuitImpoExpo = "30111111118",
+                NombreImpoExpo = "Importadora del Sur S.A.", TipoOperacion = "I", PaisOrigen = "CHN", PaisDestino = "ARG",
+                Transferido = transferido, FechaTransferencia = transferido == 1 ? DateTime.Now : (DateTime?)null
+            };
+            new DORNENIACaratulaDA().insert(c);
+            return c;
+        }
+
+        public static void Remove(DORNENIACaratula c)
+        {
+            foreach (DORNENIADetalleGastos g in new DORNENIADetalleGastosDA().selectByInterno(c.Interno)) new DORNENIADetalleGastosDA().deleteById(g.ID);
+            new DORNENIACaratulaDA().deleteById(c.ID);
+        }
+    }
+}
