@@ -9,8 +9,13 @@ namespace Alpha.Util
         /// <summary>False when any control, children included, has an error text in the provider.</summary>
         public static bool isValidForm(Control.ControlCollection controls, ErrorProvider errorProvider)
         {
-            foreach (Control control in controls)
+            // Under Mono, GetError adds the provider's icon control beside the one asked about, so
+            // the loop runs over a copy and leaves those icons out.
+            Control[] copy = new Control[controls.Count];
+            controls.CopyTo(copy, 0);
+            foreach (Control control in copy)
             {
+                if (control.GetType().DeclaringType == typeof(ErrorProvider)) continue;
                 if (errorProvider.GetError(control) != "") return false;
                 if (!isValidForm(control.Controls, errorProvider)) return false;
             }

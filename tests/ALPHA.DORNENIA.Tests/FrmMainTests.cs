@@ -3,7 +3,7 @@ using Xunit;
 
 namespace ALPHA.DORNENIA.Tests
 {
-    public class FrmMainTests
+    public class FrmMainTests : UiTest
     {
         [Fact]
         public void ListsTheInternosOfTheDatabase()
@@ -24,8 +24,7 @@ namespace ALPHA.DORNENIA.Tests
                     }
                 }
                 Assert.True(found);
-                main.Close();
-            }
+                }
             finally { Data.Remove(caratula); }
         }
     }

@@ -15,6 +15,18 @@ namespace ALPHA.DORNENIA.Tests
     /// </summary>
     static class Ui
     {
+        static readonly List<Timer> pending = new List<Timer>();
+
+        /// <summary>Drops the handlers that found no form, and closes the forms left open.</summary>
+        public static void Reset()
+        {
+            foreach (Timer timer in pending) timer.Dispose();
+            pending.Clear();
+            List<Form> open = new List<Form>();
+            foreach (Form f in Application.OpenForms) open.Add(f);
+            foreach (Form f in open) f.Close();
+        }
+
         /// <summary>Runs act on the next form of type T that is shown (a message box: MessageBoxForm).</summary>
         public static void When<T>(Action<T> act) where T : Form
         {
@@ -31,12 +43,13 @@ namespace ALPHA.DORNENIA.Tests
                 foreach (Form f in Application.OpenForms)
                 {
                     if (before.Contains(f) || !f.Visible || !match(f)) continue;
-                    timer.Stop();
                     timer.Dispose();
+                    pending.Remove(timer);
                     act(f);
                     return;
                 }
             };
+            pending.Add(timer);
             timer.Start();
         }
 
@@ -62,6 +75,26 @@ namespace ALPHA.DORNENIA.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>Makes the row whose first cell holds text the current one of the form's grid.</summary>
+        public static DataGridViewRow SelectRow(Form form, string text)
+        {
+            DataGridView dgv = Get<DataGridView>(form, "dgv");
+            foreach (DataGridViewRow row in dgv.Rows)
+            {
+                if (Equals(row.Cells[0].Value, text))
+                {
+                    dgv.CurrentCell = row.Cells[0];
+                    return row;
+                }
+            }
+            throw new InvalidOperationException("No row " + text);
+        }
+
         /// <summary>Shows a form that needs no parent, as Program does, with its Load run.</summary>
         public static T Show<T>(T form) where T : Form
         {
@@ -69,6 +102,12 @@ namespace ALPHA.DORNENIA.Tests
             Application.DoEvents();
             return form;
         }
+    }
+
+    /// <summary>A test that drives forms: what it leaves open or pending is dropped after it.</summary>
+    public abstract class UiTest : IDisposable
+    {
+        public void Dispose() { Ui.Reset(); }
     }
 
     /// <summary>Rows the tests make, removed again by the tests.</summary>
