@@ -16,6 +16,7 @@ namespace ALPHA.DORNENIA.Tests
     static class Ui
     {
         static readonly List<Timer> pending = new List<Timer>();
+        static readonly HashSet<Form> handled = new HashSet<Form>();
 
         /// <summary>Drops the handlers that found no form, and closes the forms left open.</summary>
         public static void Reset()
@@ -42,7 +43,8 @@ namespace ALPHA.DORNENIA.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (before.Contains(f) || !f.Visible || !match(f)) continue;
+                    if (before.Contains(f) || handled.Contains(f) || !f.Visible || !match(f)) continue;
+                    handled.Add(f);
                     timer.Dispose();
                     pending.Remove(timer);
                     act(f);
@@ -123,6 +125,21 @@ namespace ALPHA.DORNENIA.Tests
             };
             new DORNENIACaratulaDA().insert(c);
             return c;
+        }
+
+        public static DORNENIAConceptosGastos Concepto(string item, string nombre, int impuestoCheque)
+        {
+            new DORNENIAConceptosGastosDA().deleteById(item);
+            DORNENIAConceptosGastos c = new DORNENIAConceptosGastos { Item = item, Nombre = nombre, ImpuestoCheque = impuestoCheque };
+            new DORNENIAConceptosGastosDA().insert(c);
+            return c;
+        }
+
+        public static DORNENIADetalleGastos Gasto(string interno, string item, decimal valor, int aplicaImpuestoCheque)
+        {
+            DORNENIADetalleGastos g = new DORNENIADetalleGastos { Interno = interno, ItemGasto = item, Moneda = "PES", Valor = valor, AplicaImpuestoCheque = aplicaImpuestoCheque };
+            new DORNENIADetalleGastosDA().insert(g);
+            return g;
         }
 
         public static void Remove(DORNENIACaratula c)
