@@ -13,19 +13,13 @@ namespace ALPHA.DORNENIA.Tests
     /// <summary>The expenses of a transferred Interno, opened from the main window (F10).</summary>
     public class GastosTests : UiTest
     {
-        static List<object[]> rows(Form list)
-        {
-            return Ui.Get<DataGridView>(list, "dgv").Rows.Cast<DataGridViewRow>()
-                .Select(r => r.Cells.Cast<DataGridViewCell>().Select(cell => cell.Value).ToArray()).ToList();
-        }
-
         static List<DORNENIADetalleGastos> stored(string interno)
         {
             return new DORNENIADetalleGastosDA().selectByInterno(interno);
         }
 
         /// <summary>Opens the expenses of the Interno as FrmMain does, runs act in the list, then leaves it.</summary>
-        static void InGastos(string interno, Action<frmListDORNENIADetalleGastos> act)
+        internal static void InGastos(string interno, Action<frmListDORNENIADetalleGastos> act)
         {
             FrmMain main = Ui.Show(new FrmMain());
             Ui.SelectRow(main, interno);
@@ -43,7 +37,7 @@ namespace ALPHA.DORNENIA.Tests
             List<object[]> shown = null;
             try
             {
-                InGastos("T-GLIST", l => shown = rows(l));
+                InGastos("T-GLIST", l => shown = Ui.Rows(l));
 
                 Assert.Equal(3, shown.Count);
                 Assert.Equal(new object[] { "Honorarios", "PES", 500.00m, null, "Si" }, shown[0]);
@@ -74,7 +68,7 @@ namespace ALPHA.DORNENIA.Tests
                         Ui.Key(d, Keys.F11);
                     });
                     Ui.Key(l, Keys.Insert);
-                    shown = rows(l);
+                    shown = Ui.Rows(l);
                 });
 
                 Assert.Equal("Aplica Impuesto Al Cheque", aplica);
@@ -130,7 +124,7 @@ namespace ALPHA.DORNENIA.Tests
                 {
                     Ui.When<frmDORNENIADetalleGastos>(d => Ui.Key(d, Keys.Delete));
                     Ui.Key(l, Keys.Delete);
-                    shown = rows(l);
+                    shown = Ui.Rows(l);
                 });
 
                 Assert.Empty(stored("T-GDEL"));

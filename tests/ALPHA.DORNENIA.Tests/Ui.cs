@@ -97,6 +97,19 @@ namespace ALPHA.DORNENIA.Tests
             throw new InvalidOperationException("No row " + text);
         }
 
+        /// <summary>The values of the form's grid, row by row.</summary>
+        public static List<object[]> Rows(Form form)
+        {
+            List<object[]> rows = new List<object[]>();
+            foreach (DataGridViewRow row in Get<DataGridView>(form, "dgv").Rows)
+            {
+                object[] values = new object[row.Cells.Count];
+                for (int i = 0; i < values.Length; i++) values[i] = row.Cells[i].Value;
+                rows.Add(values);
+            }
+            return rows;
+        }
+
         /// <summary>Shows a form that needs no parent, as Program does, with its Load run.</summary>
         public static T Show<T>(T form) where T : Form
         {
