@@ -1,10 +1,10 @@
 #!/bin/bash
-# Prepares the program's PostgreSQL database: a cluster of its own (PGDATA, default
+# Prepares the program's PostgreSQL database: a cluster of its own (DORNENIA_PGDATA, default
 # /tmp/dornenia-pg) on 127.0.0.1:54329, the role and database "dornenia", filled from
 # src/dornenia.sql. Safe to run again.
 set -e
 cd "$(dirname "$0")/.."
-PGDATA="${PGDATA:-/tmp/dornenia-pg}"
+PGDATA="${DORNENIA_PGDATA:-/tmp/dornenia-pg}"
 PORT=54329
 PGBIN="/usr/lib/postgresql/$(ls /usr/lib/postgresql | sort -V | tail -1)/bin"
 as_pg() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }

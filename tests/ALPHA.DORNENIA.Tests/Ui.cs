@@ -122,12 +122,19 @@ namespace ALPHA.DORNENIA.Tests
     /// <summary>A test that drives forms: what it leaves open or pending is dropped after it.</summary>
     public abstract class UiTest : IDisposable
     {
-        public void Dispose() { Ui.Reset(); }
+        public void Dispose()
+        {
+            Ui.Reset();
+            foreach (string item in Data.Conceptos) new DORNENIAConceptosGastosDA().deleteById(item);
+            Data.Conceptos.Clear();
+        }
     }
 
     /// <summary>Rows the tests make, removed again by the tests.</summary>
     static class Data
     {
+        public static readonly List<string> Conceptos = new List<string>();
+
         public static DORNENIACaratula Caratula(string interno, int transferido)
         {
             DORNENIACaratula c = new DORNENIACaratula
@@ -145,6 +152,7 @@ namespace ALPHA.DORNENIA.Tests
             new DORNENIAConceptosGastosDA().deleteById(item);
             DORNENIAConceptosGastos c = new DORNENIAConceptosGastos { Item = item, Nombre = nombre, ImpuestoCheque = impuestoCheque };
             new DORNENIAConceptosGastosDA().insert(c);
+            Conceptos.Add(item);
             return c;
         }
 
