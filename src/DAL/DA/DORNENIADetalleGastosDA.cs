@@ -16,6 +16,12 @@ namespace ALPHA.DORNENIA.DAL.DA
             };
         }
 
+        private static object[] values(DORNENIADetalleGastos g)
+        {
+            return new object[] { g.Interno, g.ItemGasto, g.Moneda, g.Valor, g.Transferido, g.FechaTransferencia,
+                g.AplicaImpuestoCheque, g.PorcImpuestoCheque, g.ID };
+        }
+
         public List<DORNENIADetalleGastos> selectByInterno(string interno)
         {
             return select("SELECT id, interno, itemgasto, moneda, valor, fechacreacion, transferido, fechatransferencia, "
@@ -26,16 +32,14 @@ namespace ALPHA.DORNENIA.DAL.DA
         public int insert(DORNENIADetalleGastos g)
         {
             g.ID = insertReturningId("INSERT INTO dorneniadetallegastos (interno, itemgasto, moneda, valor, transferido, fechatransferencia, "
-                + "aplicaimpuestocheque, porcimpuestocheque) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7) RETURNING id",
-                g.Interno, g.ItemGasto, g.Moneda, g.Valor, g.Transferido, g.FechaTransferencia, g.AplicaImpuestoCheque, g.PorcImpuestoCheque);
+                + "aplicaimpuestocheque, porcimpuestocheque) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7) RETURNING id", values(g));
             return g.ID;
         }
 
         public void update(DORNENIADetalleGastos g)
         {
             execute("UPDATE dorneniadetallegastos SET interno = @p0, itemgasto = @p1, moneda = @p2, valor = @p3, transferido = @p4, "
-                + "fechatransferencia = @p5, aplicaimpuestocheque = @p6, porcimpuestocheque = @p7 WHERE id = @p8",
-                g.Interno, g.ItemGasto, g.Moneda, g.Valor, g.Transferido, g.FechaTransferencia, g.AplicaImpuestoCheque, g.PorcImpuestoCheque, g.ID);
+                + "fechatransferencia = @p5, aplicaimpuestocheque = @p6, porcimpuestocheque = @p7 WHERE id = @p8", values(g));
         }
 
         public void deleteById(int id)
