@@ -15,13 +15,14 @@ namespace ALPHA.DORNENIA.Tests
     /// </summary>
     static class Ui
     {
-        static readonly List<Timer> pending = new List<Timer>();
+        /// <summary>The handlers waiting for a form, oldest first: a form goes to the oldest that matches it.</summary>
+        static readonly List<KeyValuePair<Timer, Func<Form, bool>>> pending = new List<KeyValuePair<Timer, Func<Form, bool>>>();
         static readonly HashSet<Form> handled = new HashSet<Form>();
 
         /// <summary>Drops the handlers that found no form, and closes the forms left open.</summary>
         public static void Reset()
         {
-            foreach (Timer timer in pending) timer.Dispose();
+            foreach (var handler in pending) handler.Key.Dispose();
             pending.Clear();
             List<Form> open = new List<Form>();
             foreach (Form f in Application.OpenForms) open.Add(f);
@@ -39,19 +40,21 @@ namespace ALPHA.DORNENIA.Tests
             HashSet<Form> before = new HashSet<Form>();
             foreach (Form f in Application.OpenForms) before.Add(f);
             Timer timer = new Timer { Interval = 50 };
+            var handler = new KeyValuePair<Timer, Func<Form, bool>>(timer, match);
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
                     if (before.Contains(f) || handled.Contains(f) || !f.Visible || !match(f)) continue;
+                    if (pending.FindIndex(h => h.Value(f)) != pending.IndexOf(handler)) continue;
                     handled.Add(f);
                     timer.Dispose();
-                    pending.Remove(timer);
+                    pending.Remove(handler);
                     act(f);
                     return;
                 }
             };
-            pending.Add(timer);
+            pending.Add(handler);
             timer.Start();
         }
 
