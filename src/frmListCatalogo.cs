@@ -167,8 +167,12 @@ namespace ALPHA.DORNENIA
         }
         private void dgv_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.RowIndex < 0)
-                return;
+            if (e.RowIndex >= 0)
+                frmElegir();
+        }
+        /// <summary>ENTER or a double click: opens the row for change in LIST mode, else picks it.</summary>
+        private void frmElegir()
+        {
             if (_paramMode == CRUD.LIST)
                 frmUpdate();
             else
@@ -183,10 +187,7 @@ namespace ALPHA.DORNENIA
                     e.Handled = true;
                     break;
                 case Keys.Enter:
-                    if (_paramMode == CRUD.LIST)
-                        frmUpdate();
-                    else
-                        frmSelect();
+                    frmElegir();
                     e.Handled = true;
                     break;
                 case Keys.Delete:
