@@ -283,8 +283,8 @@ namespace ALPHA.DORNENIA
                 case Keys.Insert:
                     if (_paramMode == CRUD.INSERT)
                     {
-                        this.frmInsert();
-                        this.Close();
+                        if (this.frmInsert() >= 0)
+                            this.Close();
 
                         e.Handled = true;
                     }
@@ -956,16 +956,16 @@ namespace ALPHA.DORNENIA
                 _DORNENIACaratula.GuiaHija = this.txtGuiaHija.Text;
                 tipoOperacion = null;
                 // The operation type is overwritten only when an item is selected; the field is
-                // disabled in UPDATE mode, so it normally keeps the loaded value. The display text
-                // is stored here, while frmInsert stores the item's Tipo.
+                // disabled in UPDATE mode, so it normally keeps the loaded value. Like frmInsert,
+                // this stores the item's Tipo.
                 if (this.cboTipoOperacion.SelectedItem != null)
                 {
-                    _DORNENIACaratula.TipoOperacion = this.cboTipoOperacion.Text;
+                    _DORNENIACaratula.TipoOperacion = ((TipoOperacion)this.cboTipoOperacion.SelectedItem).Tipo;
                 }
                 
-                // FechaCreacion is reset to the current time on every update, not only on
-                // creation.
-                _DORNENIACaratula.FechaCreacion = DateTime.Now;
+                // FechaCreacion is set only on a record that has none yet; an update keeps it.
+                if (_DORNENIACaratula.FechaCreacion == DateTime.MinValue)
+                    _DORNENIACaratula.FechaCreacion = DateTime.Now;
 
                 _DORNENIACaratulaDA.update(_DORNENIACaratula);
 
@@ -977,7 +977,7 @@ namespace ALPHA.DORNENIA
             {
                 MyLog.getLog().Error("frmDORNENIACaratula->frmUpdate() error:"+ex.Message);
                 MessageBox.Show(ex.Message, "frmDORNENIACaratula->frmUpdate()");
-                return 1;
+                return -1;
             }
             finally
             {

@@ -13,9 +13,9 @@ namespace ALPHA.DORNENIA {
         private CRUD _paramMode;
 
         /// <summary>
-        /// On a right click over a data row, this makes that row the only selected one and stores
-        /// its Tag as the selected object. Clicks on the header row (index -1) and left clicks are
-        /// ignored.
+        /// On a right click over a data row, this makes that row the only selected one and the
+        /// current one, which the actions read, and stores its Tag as the selected object. Clicks
+        /// on the header row (index -1) and left clicks are ignored.
         /// </summary>
         private void CellMouseClick(DataGridViewCellMouseEventArgs e, DataGridView dgv) {
             int x = 0;
@@ -33,6 +33,7 @@ namespace ALPHA.DORNENIA {
                 for (int i = 0; i < e.RowIndex; ++i) {
                     if (dgv.Rows[i].Displayed) y += dgv.Rows[i].Height;
                 }
+                dgv.CurrentCell = dgv[e.ColumnIndex, e.RowIndex];
                 _selectedObject = dgv.Rows[e.RowIndex].Tag;
             }
         }

@@ -83,6 +83,7 @@ namespace ALPHA.DORNENIA {
             this.dgv.Size = new System.Drawing.Size(904, 391);
             this.dgv.TabIndex = 110;
             this.dgv.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseDoubleClick);
+            this.dgv.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgv_CellMouseClick);
             // 
             // pnlHeader
             // 

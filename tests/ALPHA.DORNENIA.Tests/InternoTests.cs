@@ -58,15 +58,23 @@ namespace ALPHA.DORNENIA.Tests
         public void ModifyShowsTheInternoAndSavesTheChanges()
         {
             DORNENIACaratula c = Data.Caratula("T-MOD", 0);
+            System.DateTime created = stored("T-MOD").FechaCreacion;
             FrmMain main = Ui.Show(new FrmMain());
             try
             {
                 Ui.SelectRow(main, "T-MOD");
                 string shownType = null, shownRef = null;
+                var refused = new System.Collections.Generic.List<string>();
+                bool openAfterRefusal = false;
                 Ui.When<FrmInterno>(f =>
                 {
                     shownType = Ui.Get<ComboBox>(f, "cboTipoOperacion").Text;
                     shownRef = Ui.Get<TextBox>(f, "txtGuiaMadre").Text;
+                    // A reference longer than its column is refused by the database: the form stays open.
+                    Ui.Get<TextBox>(f, "txtGuiaMadre").Text = new string('R', 60);
+                    refused = Ui.Answer(DialogResult.OK);
+                    Ui.Key(f, Keys.F11);
+                    openAfterRefusal = f.Visible;
                     Ui.Get<TextBox>(f, "txtGuiaMadre").Text = "REF-CAMBIADA";
                     Ui.Get<TextBox>(f, "txtMedioTransporte").Text = "Aereo";
                     Ui.Key(f, Keys.F11);
@@ -75,7 +83,10 @@ namespace ALPHA.DORNENIA.Tests
 
                 Assert.Equal("I", shownType);
                 Assert.Equal("REF-T-MOD", shownRef);
+                Assert.Contains("too long", refused.Single());
+                Assert.True(openAfterRefusal);
                 DORNENIACaratula saved = stored("T-MOD");
+                Assert.Equal(created, saved.FechaCreacion);
                 Assert.Equal("REF-CAMBIADA", saved.GuiaMadre);
                 Assert.Equal("Aereo", saved.MedioTransporte);
                 Assert.Equal("I", saved.TipoOperacion);
@@ -88,10 +99,16 @@ namespace ALPHA.DORNENIA.Tests
         public void DeleteRemovesAnUntransferredInterno()
         {
             DORNENIACaratula c = Data.Caratula("T-DEL", 0);
+            DORNENIACaratula other = Data.Caratula("T-DEL2", 0);
             FrmMain main = Ui.Show(new FrmMain());
             try
             {
-                Ui.SelectRow(main, "T-DEL");
+                // A right click on a row makes it the one the keys act on.
+                Ui.SelectRow(main, "T-DEL2");
+                DataGridView dgv = Ui.Get<DataGridView>(main, "dgv");
+                int row = dgv.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "T-DEL").Index;
+                typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(dgv, new object[] { new DataGridViewCellMouseEventArgs(1, row, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)) });
                 string title = null;
                 Ui.When<FrmInterno>(f =>
                 {
@@ -103,8 +120,9 @@ namespace ALPHA.DORNENIA.Tests
                 Assert.Equal("Eliminando Interno.", title);
                 Assert.Null(stored("T-DEL"));
                 Assert.DoesNotContain(Ui.Get<DataGridView>(main, "dgv").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[0].Value == "T-DEL");
+                Assert.NotNull(stored("T-DEL2"));
             }
-            finally { Data.Remove(c); }
+            finally { Data.Remove(c); Data.Remove(other); }
         }
 
         [Fact]
@@ -140,11 +158,15 @@ namespace ALPHA.DORNENIA.Tests
                 messages = Ui.Answer(DialogResult.OK);
                 Ui.Key(f, Keys.F11);
                 stillOpen = f.Visible;
+                var again = Ui.Answer(DialogResult.OK);
+                Ui.Key(f, Keys.Insert);
+                messages.AddRange(again);
+                stillOpen &= f.Visible;
                 Ui.Key(f, Keys.Escape);
             });
             Ui.Key(main, Keys.Insert);
 
-            Assert.Equal("Debe completar los campos resaltados. ", messages.Single());
+            Assert.Equal(new[] { "Debe completar los campos resaltados. ", "Debe completar los campos resaltados. " }, messages);
             Assert.True(stillOpen);
             Assert.Equal(before, new DORNENIACaratulaDA().selectAll().Count);
         }
