@@ -377,6 +377,8 @@ namespace ALPHA.DORNENIA
                 {
                     errorProvider1.SetError(txtItemGasto, "");
                     lblGastosDescripcion.Text = _dorneniaConceptosGastos.Nombre;
+                    // The concept in the box is the one whose cheque tax is saved.
+                    _DORNENIAConceptosGastos = _dorneniaConceptosGastos;
                 }
             }
             else

@@ -55,8 +55,9 @@ namespace ALPHA.DORNENIA
             InitializeComponent();
         }
         /// <summary>
-        /// Right-click selects only the clicked row and records its Tag as the selected object;
-        /// header clicks (RowIndex -1) are ignored.
+        /// Right-click selects only the clicked row, makes it the current one, which the actions
+        /// read, and records its Tag as the selected object; header clicks (RowIndex -1) are
+        /// ignored.
         /// </summary>
         private void CellMouseClick(DataGridViewCellMouseEventArgs e, DataGridView dgv)
         {
@@ -86,6 +87,7 @@ namespace ALPHA.DORNENIA
                     }
                 }
 
+                dgv.CurrentCell = dgv[e.ColumnIndex, e.RowIndex];
                 _selectedObject = dgv.Rows[e.RowIndex].Tag;
             }
         }
@@ -442,7 +444,7 @@ namespace ALPHA.DORNENIA
                     e.Handled = true;
                     break;
                 case (Keys.F9):
-                    TransferirGastos();
+                    btnGenerar_Click(sender, e);
                     e.Handled = true;
                     break;                
             }
@@ -466,9 +468,9 @@ namespace ALPHA.DORNENIA
                 MessageBox.Show("La tranferencia del Gastos del interno " + _dorneniaCaratula.Interno + " fue exitosa.", "Transferencia De Gastos:"
                     , MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                throw ex;
+                throw;
             }
         }
 
@@ -530,9 +532,9 @@ namespace ALPHA.DORNENIA
             }
             catch (Exception ex)
             {
-                // Failures here are shown and swallowed, so TransferirGastos still reports success
-                // and btnGenerar_Click's handler never sees them.
+                // Failures are shown, then passed on, so btnGenerar_Click reports and logs them.
                 MessageBox.Show(ex.ToString());
+                throw;
             }
         }
 
@@ -611,6 +613,7 @@ namespace ALPHA.DORNENIA
             this.dgv.Size = new Size(535, 265);
             this.dgv.TabIndex = 110;
             this.dgv.CellMouseDoubleClick += new DataGridViewCellMouseEventHandler(this.dgv_CellMouseDoubleClick);
+            this.dgv.CellMouseClick += new DataGridViewCellMouseEventHandler(this.dgv_CellMouseClick);
             // 
             // lblDescripcion
             // 

@@ -88,6 +88,7 @@ namespace ALPHA.DORNENIA.Tests
         {
             DORNENIACaratula c = Data.Caratula("T-GMOD", 1);
             Data.Concepto("TG3", "Deposito", 0);
+            Data.Concepto("TG3B", "Flete", 1);
             DORNENIADetalleGastos g = Data.Gasto("T-GMOD", "TG3", 100m, 0);
             string shownValue = null;
             try
@@ -97,6 +98,7 @@ namespace ALPHA.DORNENIA.Tests
                     Ui.When<frmDORNENIADetalleGastos>(d =>
                     {
                         shownValue = Ui.Get<TextBox>(d, "txtValor").Text;
+                        Ui.Get<TextBox>(d, "txtItemGasto").Text = "TG3B";
                         Ui.Get<TextBox>(d, "txtValor").Text = "300";
                         Ui.Key(d, Keys.F11);
                     });
@@ -107,6 +109,10 @@ namespace ALPHA.DORNENIA.Tests
                 DORNENIADetalleGastos saved = stored("T-GMOD").Single();
                 Assert.Equal(g.ID, saved.ID);
                 Assert.Equal(300m, saved.Valor);
+                // The concept typed by hand brings its own cheque tax.
+                Assert.Equal("TG3B", saved.ItemGasto);
+                Assert.Equal(1, saved.AplicaImpuestoCheque);
+                Assert.Equal(1.2m, saved.PorcImpuestoCheque);
             }
             finally { Data.Remove(c); }
         }
@@ -141,17 +147,26 @@ namespace ALPHA.DORNENIA.Tests
             Data.Gasto("T-GXML", "TG5", 500m, 1);
             string file = Path.Combine(Configuracion.PathDorneniaXml, "GT-GXML.xml");
             File.Delete(file);
+            Directory.CreateDirectory(Configuracion.PathDorneniaXml);
             int copies = Directory.Exists(Configuracion.PathDorneniaXmlCopia) ? Directory.GetFiles(Configuracion.PathDorneniaXmlCopia, "GT-GXML_*.xml").Length : 0;
-            List<string> done = null, ok = null;
+            List<string> failed = null, error = null, done = null, ok = null;
             try
             {
                 InGastos("T-GXML", l =>
                 {
+                    // A file that cannot be written is reported as a failed transfer.
+                    Directory.CreateDirectory(file);
+                    failed = Ui.Answer(DialogResult.OK);
+                    error = Ui.Answer(DialogResult.OK);
+                    Ui.Key(l, Keys.F9);
+                    Directory.Delete(file);
                     done = Ui.Answer(DialogResult.OK);
                     ok = Ui.Answer(DialogResult.OK);
                     Ui.Key(l, Keys.F9);
                 });
 
+                Assert.Single(failed);
+                Assert.Contains("Error Al tranferir los Gastos", error.Single());
                 Assert.Contains("Se han transferido los gastos", done.Single());
                 Assert.Contains("fue exitosa", ok.Single());
                 XElement xml = XElement.Load(file);
