@@ -285,9 +285,8 @@ namespace ALPHA.DORNENIA
 			
 		}
 		/// <summary>
-		/// Handles F11 for the current mode. After a successful CREATE or UPDATE, frmClose sets the
-		/// parent's cancel flag back to true, which overrides the false set by frmInsert/frmUpdate.
-		/// CREATE_FROM closes directly and leaves the parent flag at false.
+		/// Handles F11 for the current mode. A successful CREATE or UPDATE closes the form and leaves
+		/// the parent's cancel flag at the false set by frmInsert/frmUpdate, as CREATE_FROM does.
 		/// </summary>
 		public void frmEnter()
 		{
@@ -296,18 +295,18 @@ namespace ALPHA.DORNENIA
 				case CRUD.CREATE:
 					if (frmInsert()>=0)
 					{
-						frmClose();
+						Close();
 					}
 					break;
 				case CRUD.UPDATE:
 					if (frmUpdate()>=0)
 					{
-						frmClose();
+						Close();
 					}
 					break;
 				case CRUD.DELETE:
 					frmDelete();
-					frmClose();
+					Close();
 					break;
 				// Close runs before cancel(false), so the parent gets the flag only after the form
 				// has begun closing.
@@ -570,7 +569,7 @@ namespace ALPHA.DORNENIA
 		/// <summary>
 		/// Reads the selection from the parent again instead of reusing the one taken at load; when
 		/// the parent returns null a new entity is built and passed to update. Returns 1 on success
-		/// and also after a caught exception, so frmEnter closes the form either way.
+		/// and -1 after a caught exception, so frmEnter keeps the form open on failure.
 		/// </summary>
 		public int frmUpdate()
 		{
@@ -592,7 +591,7 @@ namespace ALPHA.DORNENIA
 			{
 				MyLog.getLog().Error("frmDORNENIAMoneda->frmUpdate() error:" + ex.Message);
 				MessageBox.Show(ex.Message, "frmDORNENIAMoneda->frmUpdate()");
-				return 1;
+				return -1;
 			}
 			finally
 			{

@@ -139,7 +139,7 @@ namespace ALPHA.DORNENIA.Tests
             Data.Concepto("TC8", "Flete", 0);
             new DORNENIAMonedaDA().deleteById("TMX");
             object[] added = null, modified = null;
-            bool deleted = false;
+            bool deleted = false, addCancelled = true;
             string refused = null;
             try
             {
@@ -155,6 +155,7 @@ namespace ALPHA.DORNENIA.Tests
                         });
                         Ui.Key(p, Keys.Insert);
                         added = Ui.Rows(p).Single(r => (string)r[0] == "TMX");
+                        addCancelled = p.isCancel();
 
                         Ui.SelectRow(p, "TMX");
                         Ui.When<frmDORNENIAMoneda>(f =>
@@ -175,6 +176,7 @@ namespace ALPHA.DORNENIA.Tests
                 });
 
                 Assert.Equal(new object[] { "TMX", "Peso mexicano" }, added);
+                Assert.False(addCancelled);
                 Assert.Equal(new object[] { "TMX", "Peso de Mexico" }, modified);
                 Assert.True(deleted);
                 Assert.Null(new DORNENIAMonedaDA().selectById("TMX"));
