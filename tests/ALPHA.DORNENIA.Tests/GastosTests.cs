@@ -147,7 +147,6 @@ namespace ALPHA.DORNENIA.Tests
             Data.Gasto("T-GXML", "TG5", 500m, 1);
             string file = Path.Combine(Configuracion.PathDorneniaXml, "GT-GXML.xml");
             File.Delete(file);
-            Directory.CreateDirectory(Configuracion.PathDorneniaXml);
             int copies = Directory.Exists(Configuracion.PathDorneniaXmlCopia) ? Directory.GetFiles(Configuracion.PathDorneniaXmlCopia, "GT-GXML_*.xml").Length : 0;
             List<string> failed = null, error = null, done = null, ok = null;
             try
