@@ -990,9 +990,9 @@ namespace ALPHA.DORNENIA
         /// </summary>
         public int frmInsert()
         {
-            DORNENIACaratula dorneNiaCaratula;            
+            DORNENIACaratula dorneniaCaratula;            
             TipoOperacion tipoOperacion;
-            string nroIntenoSintia;
+            string nroInternoSintia;
 
             try
             {
@@ -1002,40 +1002,40 @@ namespace ALPHA.DORNENIA
                 frmValidate();
                 if (Validation.isValidForm(this.Controls, errorProvider1))
                 {
-                    dorneNiaCaratula = new DORNENIACaratula();                    
+                    dorneniaCaratula = new DORNENIACaratula();                    
                     tipoOperacion = null;
                     if (this.cboTipoOperacion.SelectedItem != null)
                     {
                         tipoOperacion = ((TipoOperacion)this.cboTipoOperacion.SelectedItem);
                         // The entity stores the item's Tipo code, which CrearInternoSintia
                         // compares with "I" to choose the counter.
-                        dorneNiaCaratula.TipoOperacion = tipoOperacion.Tipo;                        
+                        dorneniaCaratula.TipoOperacion = tipoOperacion.Tipo;                        
                     }
 
-                    dorneNiaCaratula.CuitImpoExpo = this.txtCuitImpoExpo.Text;
+                    dorneniaCaratula.CuitImpoExpo = this.txtCuitImpoExpo.Text;
                     // The external file number must exist before the local record is built. The
                     // local insert below runs only when the customs system accepted the number, so
                     // a rejected number leaves no local row.
-                    nroIntenoSintia = CrearInternoSintia(dorneNiaCaratula.TipoOperacion, dorneNiaCaratula.CuitImpoExpo, this.txtGuiaMadre.Text);
-                    if (nroIntenoSintia != null)
+                    nroInternoSintia = CrearInternoSintia(dorneniaCaratula.TipoOperacion, dorneniaCaratula.CuitImpoExpo, this.txtGuiaMadre.Text);
+                    if (nroInternoSintia != null)
                     {
-                        dorneNiaCaratula.Interno = nroIntenoSintia;
-                        dorneNiaCaratula.GuiaMadre = this.txtGuiaMadre.Text;
+                        dorneniaCaratula.Interno = nroInternoSintia;
+                        dorneniaCaratula.GuiaMadre = this.txtGuiaMadre.Text;
 
-                        dorneNiaCaratula.NombreImpoExpo = this.txtNombreImpoExpo.Text;
-                        dorneNiaCaratula.ETA = this.txtETA.Text;
-                        dorneNiaCaratula.PaisOrigen = this.txtPaisOrigen.Text;
-                        dorneNiaCaratula.PaisDestino = this.txtPaisDestino.Text;
-                        dorneNiaCaratula.MedioTransporte = this.txtMedioTransporte.Text;
-                        dorneNiaCaratula.GuiaHija = this.txtGuiaHija.Text;
+                        dorneniaCaratula.NombreImpoExpo = this.txtNombreImpoExpo.Text;
+                        dorneniaCaratula.ETA = this.txtETA.Text;
+                        dorneniaCaratula.PaisOrigen = this.txtPaisOrigen.Text;
+                        dorneniaCaratula.PaisDestino = this.txtPaisDestino.Text;
+                        dorneniaCaratula.MedioTransporte = this.txtMedioTransporte.Text;
+                        dorneniaCaratula.GuiaHija = this.txtGuiaHija.Text;
 
-                        dorneNiaCaratula.FechaCreacion = DateTime.Now;
+                        dorneniaCaratula.FechaCreacion = DateTime.Now;
 
                         // New records start as not transferred, with no transfer date.
-                        dorneNiaCaratula.Transferido = 0;
-                        dorneNiaCaratula.FechaTransferencia = null;
+                        dorneniaCaratula.Transferido = 0;
+                        dorneniaCaratula.FechaTransferencia = null;
 
-                        return _DORNENIACaratulaDA.insert(dorneNiaCaratula);
+                        return _DORNENIACaratulaDA.insert(dorneniaCaratula);
                     }//End inner if
                     else
                     {

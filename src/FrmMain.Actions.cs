@@ -434,13 +434,13 @@ namespace ALPHA.DORNENIA {
         /// matters: the record is only updated after both files exist, so a failed write or copy
         /// leaves it untransferred.
         /// </summary>
-        private void doTransferirCaratura(ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula jbac) {
+        private void doTransferirCaratura(ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula dorneniaCaratula) {
             
-            String fileName = "C" + jbac.Interno + ".xml";
+            String fileName = "C" + dorneniaCaratula.Interno + ".xml";
             // The timestamp is year, day, month, then time down to milliseconds. For example "C" +
             // Interno + "_20241503143005123.xml" is a copy made on 15 March 2024 at 14:30:05.123.
             // This keeps repeat transfers of the same Interno from colliding.
-            String fileNameCopia = "C" + jbac.Interno + "_" +
+            String fileNameCopia = "C" + dorneniaCaratula.Interno + "_" +
                 System.DateTime.Now.ToString("yyyyddMMHHmmssfff") + ".xml";
             // The main folder is created before the XML is written. The copy folder is created
             // only after, just before File.Copy needs it.
@@ -453,7 +453,7 @@ namespace ALPHA.DORNENIA {
             String fullPath = Path.Combine(Configuracion.PathDorneniaXml, fileName);
             String fullPathCopia = Path.Combine(Configuracion.PathDorneniaXmlCopia, fileNameCopia);
 
-            XmlDornenia.doCaratula(fullPath, jbac);
+            XmlDornenia.doCaratula(fullPath, dorneniaCaratula);
 
             if (!Directory.Exists(Configuracion.PathDorneniaXmlCopia)) {
                 Directory.CreateDirectory(Configuracion.PathDorneniaXmlCopia);
@@ -467,9 +467,9 @@ namespace ALPHA.DORNENIA {
 
             // Transferido uses 1 for transferred and 0 for not. Delete is allowed only at 0, and
             // expenses only at 1.
-            jbac.Transferido = 1;
-            jbac.FechaTransferencia = System.DateTime.Now;
-            ALPHA.DORNENIA.DAL.SqlFactoryDA.getDORNENIACaratulaDA().update(jbac);
+            dorneniaCaratula.Transferido = 1;
+            dorneniaCaratula.FechaTransferencia = System.DateTime.Now;
+            ALPHA.DORNENIA.DAL.SqlFactoryDA.getDORNENIACaratulaDA().update(dorneniaCaratula);
             _listDORNENIACaratula = _DORNENIACaratulaDA.selectAll();
             llenarGrilla(_listDORNENIACaratula);
         }
@@ -482,23 +482,23 @@ namespace ALPHA.DORNENIA {
         /// after the user confirms.
         /// </summary>
         private void TransferirInterno() {
-            ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula jbac = getTagFromSelectedRow();
-            if (jbac == null) {
+            ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula dorneniaCaratula = getTagFromSelectedRow();
+            if (dorneniaCaratula == null) {
                 return;
             }
             
-            if (jbac.Transferido == 1) {
-                if (MessageBox.Show("La cartula del Interno " + jbac.Interno 
+            if (dorneniaCaratula.Transferido == 1) {
+                if (MessageBox.Show("La cartula del Interno " + dorneniaCaratula.Interno 
                     + " ya fue tranferida el dia " 
-                    + jbac.FechaTransferencia.Value.ToString("dd/MM/yyyy") 
+                    + dorneniaCaratula.FechaTransferencia.Value.ToString("dd/MM/yyyy") 
                     + ", ¿Desea transferirla nuevamete?",
                     Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question, 
                     MessageBoxDefaultButton.Button1) == DialogResult.Yes) {
-                        doTransferirCaratura(jbac);
+                        doTransferirCaratura(dorneniaCaratula);
                 }    
             }
             else {
-                doTransferirCaratura(jbac);
+                doTransferirCaratura(dorneniaCaratula);
             }
         }
 

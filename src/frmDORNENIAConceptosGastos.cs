@@ -22,7 +22,7 @@ namespace ALPHA.DORNENIA
         private Parameters _param = null;
         Object _selectedObject = null;
         private CRUD _paramMode;
-        private List<DORNENIADetalleGastos> _jbadetallegastos = null;
+        private List<DORNENIADetalleGastos> _listDORNENIADetalleGastos = null;
         #endregion
         #region Metodos de la Interface
         // Getter and Setter
@@ -550,22 +550,22 @@ namespace ALPHA.DORNENIA
             int i = 0;
             // A null list leaves the grid with its headers and no rows.
             if (_listDORNENIADetalleGastos != null)
-                foreach (DORNENIADetalleGastos _jbadetallegastos in _listDORNENIADetalleGastos)
+                foreach (DORNENIADetalleGastos _DORNENIADetalleGastos in _listDORNENIADetalleGastos)
                 {
                     dgv.Rows.Add();
                     // The row Tag keeps the detail ID, and getTagFromSelectedRow reads it back
                     // from there.
-                    dgv.Rows[i].Tag = _jbadetallegastos.ID;
+                    dgv.Rows[i].Tag = _DORNENIADetalleGastos.ID;
                     int j = 0;
 
-                    dgv[j++, i].Value = _jbadetallegastos.ID;
-                    dgv[j++, i].Value = _jbadetallegastos.Interno;
-                    dgv[j++, i].Value = _jbadetallegastos.ItemGasto;
-                    dgv[j++, i].Value = _jbadetallegastos.Moneda;
-                    dgv[j++, i].Value = _jbadetallegastos.Valor;
-                    dgv[j++, i].Value = _jbadetallegastos.FechaCreacion;
-                    dgv[j++, i].Value = _jbadetallegastos.Transferido;
-                    dgv[j++, i].Value = _jbadetallegastos.FechaTransferencia;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.ID;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.Interno;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.ItemGasto;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.Moneda;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.Valor;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.FechaCreacion;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.Transferido;
+                    dgv[j++, i].Value = _DORNENIADetalleGastos.FechaTransferencia;
 
 
                     i++;

@@ -392,11 +392,11 @@ namespace ALPHA.DORNENIA
         {
             string _Moneda = txtMoneda.Text.Trim();
             // The default text "PES" from the designer is checked here like any typed code.
-            DAL.Entities.DORNENIAMoneda _dorneniaMonedaDA = SqlFactoryDA.getDORNENIAMonedaDA().selectById(_Moneda);
+            DAL.Entities.DORNENIAMoneda _dorneniaMoneda = SqlFactoryDA.getDORNENIAMonedaDA().selectById(_Moneda);
 
             if (_Moneda != "")
             {
-                if (_dorneniaMonedaDA == null)
+                if (_dorneniaMoneda == null)
                 {
                     // An unknown currency shows "ERROR" in the label, while an unknown concept
                     // leaves its label blank.
@@ -406,7 +406,7 @@ namespace ALPHA.DORNENIA
                 else
                 {
                     errorProvider1.SetError(txtMoneda, "");
-                    lblMonedaDescripcion.Text = _dorneniaMonedaDA.Nombre;
+                    lblMonedaDescripcion.Text = _dorneniaMoneda.Nombre;
                 }
             }
             else

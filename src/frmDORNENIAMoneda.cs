@@ -36,7 +36,7 @@ namespace ALPHA.DORNENIA
 		//DA
 		private DORNENIAMonedaDA _DORNENIAMonedaDA=null;
 		
-		private List<DORNENIADetalleGastos> _jbadetallegastos=null;
+		private List<DORNENIADetalleGastos> _listDORNENIADetalleGastos=null;
 		//Parent, alguien nos paso algun parametro ?
 		private IParameters _parent=null;
 		private Parameters _param=null;

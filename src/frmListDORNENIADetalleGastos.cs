@@ -111,7 +111,7 @@ namespace ALPHA.DORNENIA
         }
         private void llenarGrilla(List<DORNENIADetalleGastos> _listDORNENIADetalleGastos)
         {
-            decimal totalSinImpuestoCheque = 0;
+            decimal totalImpuestoCheque = 0;
 
             // Columns are cleared and rebuilt on every refill, so widths or order changed by the
             // user do not survive a reload.
@@ -121,35 +121,35 @@ namespace ALPHA.DORNENIA
             dgv.AutoGenerateColumns = false;
             dgv.AllowUserToDeleteRows = false;
 
-            DataGridViewTextBoxColumn colDet = new DataGridViewTextBoxColumn();
-            colDet.DataPropertyName = "ItemGastoConcepto";
-            colDet.HeaderText = "Concepto Gasto";
-            dgv.Columns.Add(colDet);
-            colDet.Width = 150;
+            DataGridViewTextBoxColumn colConcepto = new DataGridViewTextBoxColumn();
+            colConcepto.DataPropertyName = "ItemGastoConcepto";
+            colConcepto.HeaderText = "Concepto Gasto";
+            dgv.Columns.Add(colConcepto);
+            colConcepto.Width = 150;
 
-            DataGridViewTextBoxColumn colOd1 = new DataGridViewTextBoxColumn();
-            colOd1.DataPropertyName = "Moneda";
-            colOd1.HeaderText = "Moneda";
-            dgv.Columns.Add(colOd1);
-            colOd1.Width = 100;
+            DataGridViewTextBoxColumn colMoneda = new DataGridViewTextBoxColumn();
+            colMoneda.DataPropertyName = "Moneda";
+            colMoneda.HeaderText = "Moneda";
+            dgv.Columns.Add(colMoneda);
+            colMoneda.Width = 100;
 
-            DataGridViewTextBoxColumn colOd2 = new DataGridViewTextBoxColumn();
-            colOd2.DataPropertyName = "Valor";
-            colOd2.HeaderText = "Valor";
-            dgv.Columns.Add(colOd2);
-            colOd2.Width = 100;
+            DataGridViewTextBoxColumn colValor = new DataGridViewTextBoxColumn();
+            colValor.DataPropertyName = "Valor";
+            colValor.HeaderText = "Valor";
+            dgv.Columns.Add(colValor);
+            colValor.Width = 100;
 
-            DataGridViewTextBoxColumn colOd4 = new DataGridViewTextBoxColumn();
-            colOd4.DataPropertyName = "fechaTrans";
-            colOd4.HeaderText = "Fecha Transferencia";
-            dgv.Columns.Add(colOd4);
-            colOd4.Width = 100;            
+            DataGridViewTextBoxColumn colFechaTransferencia = new DataGridViewTextBoxColumn();
+            colFechaTransferencia.DataPropertyName = "fechaTrans";
+            colFechaTransferencia.HeaderText = "Fecha Transferencia";
+            dgv.Columns.Add(colFechaTransferencia);
+            colFechaTransferencia.Width = 100;            
             
-            DataGridViewTextBoxColumn colOd3 = new DataGridViewTextBoxColumn();
-            colOd3.DataPropertyName = "AplicaImpuesto";
-            colOd3.HeaderText = "Aplica Impuesto";
-            dgv.Columns.Add(colOd3);
-            colOd3.Width = 80;
+            DataGridViewTextBoxColumn colAplicaImpuesto = new DataGridViewTextBoxColumn();
+            colAplicaImpuesto.DataPropertyName = "AplicaImpuesto";
+            colAplicaImpuesto.HeaderText = "Aplica Impuesto";
+            dgv.Columns.Add(colAplicaImpuesto);
+            colAplicaImpuesto.Width = 80;
 
             dgv.RowHeadersVisible = false;
 
@@ -192,7 +192,7 @@ namespace ALPHA.DORNENIA
                             // Each flagged item adds Valor * ImpuestoChequeValor / 100 to the
                             // running total; with a rate of 1.2, an item of 500 adds 6.00.
                             // Unflagged items (AplicaImpuestoCheque == 0) add nothing.
-                            totalSinImpuestoCheque = totalSinImpuestoCheque + (detGastos.Valor * Configuracion.ImpuestoChequeValor / 100);
+                            totalImpuestoCheque = totalImpuestoCheque + (detGastos.Valor * Configuracion.ImpuestoChequeValor / 100);
                             dgv[col++, nrow].Value = "Si";
                         }                
                                         
@@ -201,7 +201,7 @@ namespace ALPHA.DORNENIA
 
                 // The synthetic tax row is appended only when at least one flagged item produced a
                 // positive amount, so an empty or all-unflagged list shows no tax row.
-                if (totalSinImpuestoCheque > 0) 
+                if (totalImpuestoCheque > 0) 
                 {
                     dgv.Rows.Add();
                     // The tax row carries a null Tag, so selecting it makes getTagFromSelectedRow
@@ -212,7 +212,7 @@ namespace ALPHA.DORNENIA
                     // Same columns as the item rows: the concept name, the currency, the value.
                     dgv[col++, nrow].Value = "Impuesto Al Cheque";
                     dgv[col++, nrow].Value = "PES";
-                    dgv[col++, nrow].Value = string.Format("{0:0.00}", totalSinImpuestoCheque);
+                    dgv[col++, nrow].Value = string.Format("{0:0.00}", totalImpuestoCheque);
                     dgv[col++, nrow].Value = "";
                 }
             }
@@ -492,14 +492,14 @@ namespace ALPHA.DORNENIA
             }
         }
 
-        private void doTransferirGastos(DORNENIACaratula jbac, List<DORNENIADetalleGastos> listGastos)
+        private void doTransferirGastos(DORNENIACaratula dorneniaCaratula, List<DORNENIADetalleGastos> listGastos)
         {
             try
             {
-                string xmlFile = "G" + jbac.Interno + ".xml";
+                string xmlFile = "G" + dorneniaCaratula.Interno + ".xml";
                 // The backup name adds a timestamp down to milliseconds, laid out as year, day,
                 // month, then time, so repeated exports of one file number get distinct copies.
-                string xmlFileCopia = "G" + jbac.Interno + "_" + DateTime.Now.ToString("yyyyddMMHHmmssfff") + ".xml";
+                string xmlFileCopia = "G" + dorneniaCaratula.Interno + "_" + DateTime.Now.ToString("yyyyddMMHHmmssfff") + ".xml";
 
                 if (!System.IO.Directory.Exists(Configuracion.PathDorneniaXml))
                 {
@@ -518,14 +518,14 @@ namespace ALPHA.DORNENIA
 
                 // The XML must be written before the copy; File.Copy reads the file just written
                 // and throws if the backup name already exists.
-                XmlDornenia.doGastos(xmlFullName, jbac, listGastos);
+                XmlDornenia.doGastos(xmlFullName, dorneniaCaratula, listGastos);
 
                 System.IO.File.Copy(xmlFullName, xmlFullNameCopia);
                 
                 // These flags are set on the in-memory record only; nothing in this method saves
                 // them.
-                jbac.Transferido = 1;
-                jbac.FechaTransferencia = DateTime.Now;
+                dorneniaCaratula.Transferido = 1;
+                dorneniaCaratula.FechaTransferencia = DateTime.Now;
 
                 MessageBox.Show("Se han transferido los gastos, el archivo fue enviado a la carpeta \n" + xmlFullName, "Transferir Gastos",
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
