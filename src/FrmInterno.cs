@@ -128,7 +128,7 @@ namespace ALPHA.DORNENIA
         /// </summary>
         private void frmDORNENIACaratula_Load(object sender, EventArgs e)
         {            
-            this.lblVersion.Text = Application.ProductVersion.ToString();
+            this.lblVersion.Text = Application.ProductVersion;
             this.lblPaisDestinoDesc.Text = "";
             this.lblPaisOrigenDesc.Text = "";
 
@@ -937,7 +937,6 @@ namespace ALPHA.DORNENIA
         /// </summary>
         public int frmUpdate()
         {
-            TipoOperacion tipoOperacion;
             try
             {
                 
@@ -954,7 +953,6 @@ namespace ALPHA.DORNENIA
                 _DORNENIACaratula.PaisDestino = this.txtPaisDestino.Text;
                 _DORNENIACaratula.MedioTransporte = this.txtMedioTransporte.Text;
                 _DORNENIACaratula.GuiaHija = this.txtGuiaHija.Text;
-                tipoOperacion = null;
                 // The operation type is overwritten only when an item is selected; the field is
                 // disabled in UPDATE mode, so it normally keeps the loaded value. Like frmInsert,
                 // this stores the item's Tipo.
@@ -1115,7 +1113,7 @@ namespace ALPHA.DORNENIA
                 String numeroGenerado = ultimoNumero.Value.ToString();
                 // The stored number is the operation type code followed by the counter, e.g. type
                 // "I" and counter 1234 give "I1234". A null type yields just the digits.
-                nroInterno = tipoOperacion + numeroGenerado.ToString();
+                nroInterno = tipoOperacion + numeroGenerado;
 
                 using (SqlCommand comandoCaratula = new SqlCommand("sp_caratulaInsert", cnn))
                 {
@@ -1208,8 +1206,7 @@ namespace ALPHA.DORNENIA
 
         private void LoadCombos()
         {
-            List<TipoOperacion> listTipoOperacion = new List<TipoOperacion>();
-            listTipoOperacion = SqlFactoryDA.getTipoOperacionDA().selectAll();
+            List<TipoOperacion> listTipoOperacion = SqlFactoryDA.getTipoOperacionDA().selectAll();
 
             foreach (TipoOperacion element in listTipoOperacion)
             {
@@ -1226,10 +1223,7 @@ namespace ALPHA.DORNENIA
         {
             if (dgv.RowCount > 0)
             {
-                int tag;
-                DataGridViewCell dataGridViewCell = dgv.CurrentCell;
-                tag = Convert.ToInt32(dgv.Rows[dataGridViewCell.RowIndex].Tag);
-                return tag;
+                return Convert.ToInt32(dgv.Rows[dgv.CurrentCell.RowIndex].Tag);
             }
 
             return -1;

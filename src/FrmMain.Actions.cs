@@ -18,21 +18,11 @@ namespace ALPHA.DORNENIA {
         /// on the header row (index -1) and left clicks are ignored.
         /// </summary>
         private void CellMouseClick(DataGridViewCellMouseEventArgs e, DataGridView dgv) {
-            int x = 0;
-            int y = 0;
             if (e.Button == MouseButtons.Right && e.RowIndex > -1) {
                 foreach (DataGridViewRow row in dgv.SelectedRows) {
                     row.Selected = false;
                 }
                 dgv.Rows[e.RowIndex].Selected = true;
-                // x and y add up the widths and heights of the displayed columns and rows before
-                // the clicked cell, giving its offset.
-                for (int i = 0; i < e.ColumnIndex; ++i) {
-                    if (dgv.Columns[i].Displayed) x += dgv.Columns[i].Width;
-                }
-                for (int i = 0; i < e.RowIndex; ++i) {
-                    if (dgv.Rows[i].Displayed) y += dgv.Rows[i].Height;
-                }
                 dgv.CurrentCell = dgv[e.ColumnIndex, e.RowIndex];
                 _selectedObject = dgv.Rows[e.RowIndex].Tag;
             }
@@ -45,9 +35,7 @@ namespace ALPHA.DORNENIA {
         /// </summary>
         private ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula getTagFromSelectedRow() {
             if (dgv.RowCount > 0) {
-                DataGridViewCell currentCell = this.dgv.CurrentCell;
-                ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula _DORNENIACaratula = (ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula)this.dgv.Rows[currentCell.RowIndex].Tag;
-                return (_DORNENIACaratula);
+                return (ALPHA.DORNENIA.DAL.Entities.DORNENIACaratula)this.dgv.Rows[this.dgv.CurrentCell.RowIndex].Tag;
             }
             else {
                 return (null);
@@ -224,7 +212,7 @@ namespace ALPHA.DORNENIA {
         }
 
         private void frmListDORNENIACaratula_Load(object sender, System.EventArgs e) {
-            lblVersion.Text = Application.ProductVersion.ToString();
+            lblVersion.Text = Application.ProductVersion;
             _listDORNENIACaratula = _DORNENIACaratulaDA.selectAll();
             llenarGrilla(_listDORNENIACaratula);
         }

@@ -459,7 +459,6 @@ namespace ALPHA.DORNENIA
                 _DORNENIAConceptosGastos = (DORNENIAConceptosGastos)_parent.getSelectedObject();
                 if (_DORNENIAConceptosGastos != null)
                 {
-                    _DORNENIAConceptosGastos.Item = _DORNENIAConceptosGastos.Item;
                     txtItem.Text = _DORNENIAConceptosGastos.Item;
                     txtNombre.Text = _DORNENIAConceptosGastos.Nombre;
                     // Convert.ToBoolean treats any nonzero value as checked. For example, 1 gives
@@ -579,10 +578,7 @@ namespace ALPHA.DORNENIA
         {
             if (dgv.RowCount > 0)
             {
-                int _tag;
-                DataGridViewCell cell = dgv.CurrentCell;
-                _tag = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-                return _tag;
+                return Convert.ToInt32(dgv.Rows[dgv.CurrentCell.RowIndex].Tag);
             }
             else
             {

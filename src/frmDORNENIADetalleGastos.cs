@@ -38,9 +38,9 @@ namespace ALPHA.DORNENIA
         private DORNENIADetalleGastosDA _DORNENIADetalleGastosDA = null;
         private DAL.Entities.DORNENIACaratula _dorneniaCaratula = null;
         /// <summary>
-        /// This is only set by an F6 pick or by frmLoad. If the code is typed by hand in INSERT
-        /// mode it stays null, and the save then leaves AplicaImpuestoCheque and PorcImpuestoCheque
-        /// untouched.
+        /// The concept whose cheque tax is saved: set by an F6 pick, by frmLoad, and by
+        /// txtItemGasto_Validating when the code is typed by hand. While it is null, the save
+        /// leaves AplicaImpuestoCheque and PorcImpuestoCheque untouched.
         /// </summary>
         private DORNENIAConceptosGastos _DORNENIAConceptosGastos = null;
 
@@ -90,7 +90,7 @@ namespace ALPHA.DORNENIA
         #region Control Red
         private void frmDORNENIADetalleGastos_Load(object sender, EventArgs e)
         {
-            lblVersion.Text = Application.ProductVersion.ToString();
+            lblVersion.Text = Application.ProductVersion;
             _DORNENIADetalleGastosDA = ALPHA.DORNENIA.DAL.SqlFactoryDA.getDORNENIADetalleGastosDA();
 
             lblAplicaImpuestoCheque.Text = "";
@@ -1003,14 +1003,10 @@ namespace ALPHA.DORNENIA
         {
             if (dgv.RowCount > 0)
             {
-                int idValue;
                 // CurrentCell can be null when rows exist but nothing is selected, and reading
                 // RowIndex would then throw.
-                DataGridViewCell selectedDataGridView = dgv.CurrentCell;
-
                 //Convierto el Tag en un integer: asumimos que el tag es convertible.
-                idValue = Convert.ToInt32(dgv.Rows[selectedDataGridView.RowIndex].Tag);
-                return idValue;
+                return Convert.ToInt32(dgv.Rows[dgv.CurrentCell.RowIndex].Tag);
             }
             else
             {

@@ -755,11 +755,8 @@ namespace ALPHA.DORNENIA
 			if (dgv.RowCount > 0)
 			{
 				//Obtenemos el ID de la columna Seleccionada la primer columna siempre es tag de valor, en nuestro caso es el testigo
-				int r;
-				DataGridViewCell cell = dgv.CurrentCell;
 				// Convert.ToInt32 turns a null Tag into 0.
-				r = Convert.ToInt32(dgv.Rows[cell.RowIndex].Tag);
-				return r;
+				return Convert.ToInt32(dgv.Rows[dgv.CurrentCell.RowIndex].Tag);
 			}
 			else
 			{

@@ -61,32 +61,11 @@ namespace ALPHA.DORNENIA
         /// </summary>
         private void CellMouseClick(DataGridViewCellMouseEventArgs e, DataGridView dgv)
         {
-            int currentMouseX = 0;
-            int currentMouseY = 0;
-
             if ((e.Button == MouseButtons.Right) && (e.RowIndex > -1))
             {
                 foreach (DataGridViewRow drv in dgv.SelectedRows)
                     drv.Selected = false;
                 dgv.Rows[e.RowIndex].Selected = true;
-                // The offsets add the widths and heights of displayed columns and rows before the
-                // clicked cell but are not used afterwards.
-                for (int i = 0; i < e.ColumnIndex; i++)
-                {
-                    if (dgv.Columns[i].Displayed)
-                    {
-                        currentMouseX += dgv.Columns[i].Width;
-                    }
-                }
-
-                for (int j = 0; j < e.RowIndex; j++)
-                {
-                    if (dgv.Rows[j].Displayed)
-                    {
-                        currentMouseY += dgv.Rows[j].Height;
-                    }
-                }
-
                 dgv.CurrentCell = dgv[e.ColumnIndex, e.RowIndex];
                 _selectedObject = dgv.Rows[e.RowIndex].Tag;
             }
@@ -99,12 +78,9 @@ namespace ALPHA.DORNENIA
         {
             if (dgv.RowCount > 0)
             {
-                DORNENIADetalleGastos t;
-                DataGridViewCell oCell = dgv.CurrentCell;
                 // Assumes CurrentCell is set whenever rows exist; a grid with rows but no current
                 // cell would throw here.
-                t = (DORNENIADetalleGastos)(dgv.Rows[oCell.RowIndex].Tag);
-                return t;
+                return (DORNENIADetalleGastos)dgv.Rows[dgv.CurrentCell.RowIndex].Tag;
             }
             else
                 return null;
@@ -240,7 +216,7 @@ namespace ALPHA.DORNENIA
 
         private void frmListDORNENIADetalleGastos_Load(object sender, EventArgs e)
         {
-            lblVersion.Text = Application.ProductVersion.ToString();
+            lblVersion.Text = Application.ProductVersion;
            
             Parameters param = getParameters();
 
@@ -460,18 +436,11 @@ namespace ALPHA.DORNENIA
         /// </summary>
         private void TransferirGastos()
         {
-            try
-            {
-                _listDORNENIADetalleGastos = _DORNENIADetalleGastosDA.selectByInterno(_dorneniaCaratula.Interno);
-                doTransferirGastos(_dorneniaCaratula, _listDORNENIADetalleGastos);
+            _listDORNENIADetalleGastos = _DORNENIADetalleGastosDA.selectByInterno(_dorneniaCaratula.Interno);
+            doTransferirGastos(_dorneniaCaratula, _listDORNENIADetalleGastos);
 
-                MessageBox.Show("La tranferencia del Gastos del interno " + _dorneniaCaratula.Interno + " fue exitosa.", "Transferencia De Gastos:"
-                    , MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            MessageBox.Show("La tranferencia del Gastos del interno " + _dorneniaCaratula.Interno + " fue exitosa.", "Transferencia De Gastos:"
+                , MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
         }
 
         private void btnGenerar_Click(object sender, EventArgs e)
